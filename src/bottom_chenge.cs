@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class bottom_chenge : MonoBehaviour
+{
+    public bool buttom_bool;
+    public GameObject buttom;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    /// <summary>
+    /// Flips the flag but only ever enables the Outline; turning the flag back off leaves the
+    /// outline on. buttom needs an Outline component.
+    /// </summary>
+    public void CHENGE()
+    {
+        buttom_bool = !buttom_bool;
+        if (buttom_bool == true)
+        {
+            buttom.GetComponent<Outline>().enabled = true;
+        }
+    }
+}

@@ -663,7 +663,7 @@ public class Manager : MonoBehaviour{
 
 		}
         
-        status_fx = PlayerPrefs.GetInt("FX_color");
+        status_fx = PlayerPrefs.GetInt("fx_color");
 
          // FX setting: 0 turns the camera colour effect on and 1 turns it off.
          if(status_fx == 0){
@@ -1021,8 +1021,8 @@ public class Manager : MonoBehaviour{
 
         Debug.Log("Prinel_info_race_level^ " + prinel_nomber_level);
 
-        prinel_minuts = PlayerPrefs.GetInt("minuts");
-        prinel_secunds = PlayerPrefs.GetInt("secunds");
+        prinel_minuts = PlayerPrefs.GetFloat("minuts");
+        prinel_secunds = PlayerPrefs.GetFloat("secunds");
         be_mode_free_go = PlayerPrefs.GetInt("be_mode_free");
 
         prinel_status_level = PlayerPrefs.GetInt("st_level");
@@ -1753,9 +1753,9 @@ public class Manager : MonoBehaviour{
     	//-------------------  Нет ----------------
     public void Restart_no(){
         
-        // With ||, the pause screen returns whenever either flag is 0. The second branch runs
-        // whenever either flag is 1, so both branches can run in one call.
-        if(cuurrent_game_over == 0 || cuurrent_finish == 0)
+        // The pause screen returns only while play is in progress (both flags 0). The second
+        // branch runs whenever either flag is 1.
+        if(cuurrent_game_over == 0 && cuurrent_finish == 0)
         {
             
 			Pause();
@@ -1830,7 +1830,7 @@ public class Manager : MonoBehaviour{
 	//------------   Нет  -------------
     public void Exitt_no(){
         
-		if(cuurrent_game_over == 0 || cuurrent_finish == 0)
+		if(cuurrent_game_over == 0 && cuurrent_finish == 0)
         {
             
 			Pause();

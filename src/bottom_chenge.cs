@@ -17,15 +17,11 @@ public class bottom_chenge : MonoBehaviour
         
     }
     /// <summary>
-    /// Flips the flag but only ever enables the Outline; turning the flag back off leaves the
-    /// outline on. buttom needs an Outline component.
+    /// Flips the flag and the Outline follows it. buttom needs an Outline component.
     /// </summary>
     public void CHENGE()
     {
         buttom_bool = !buttom_bool;
-        if (buttom_bool == true)
-        {
-            buttom.GetComponent<Outline>().enabled = true;
-        }
+        buttom.GetComponent<Outline>().enabled = buttom_bool;
     }
 }

@@ -11,10 +11,11 @@ public class click_sound : MonoBehaviour
     }
 
     /// <summary>
-    /// Has no body, so the source and clips assigned to it are never played.
+    /// Plays one of click_clips on click_source, picked at random as Menu.Awake picks its music.
     /// </summary>
     public void Click_sou()
     {
-        
+        click_source.clip = click_clips[Random.Range(0, click_clips.Length)];
+        click_source.Play();
     }
 }

@@ -25,8 +25,6 @@ namespace UnityEngine
         {
             return a + (b - a) * Math.Clamp(t, 0f, 1f);
         }
-
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 
     public struct Quaternion

@@ -33,8 +33,9 @@ public static class Scenes
     {
         Manager manager = Add<Manager>("GameManager");
         manager.gameObject.tag = "GM";
-        Timer timer = Add<Timer>("Timer");
-        var clock = new GameObject("Clock");
+        // The race clock sits on the clock object with the Text it writes, so hiding the clock stops it.
+        Timer timer = Add<Timer>("Clock");
+        GameObject clock = timer.gameObject;
         timer.timer_text = clock.AddComponent<Text>();
         var camera = new GameObject("Main Camera") { tag = "MainCamera" };
         camera.AddComponent<Camera>();

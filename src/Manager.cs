@@ -305,7 +305,7 @@ public class Manager : MonoBehaviour{
         if (minuts <= 9) intro = "0" + (int)minuts + " : " + (int)secunds;
         if (minuts >= 10) intro = "" + (int)minuts + " : " + (int)secunds;
         if (minuts <= 9 && secunds <= 9) intro = "0" + (int)minuts + " : 0" + (int)secunds;
-        if (minuts >= 10 && secunds >= 10) intro = "" + (int)minuts + " : " + (int)secunds;
+        if (minuts >= 10 && secunds <= 9) intro = "" + (int)minuts + " : 0" + (int)secunds;
         
 
 
@@ -1031,7 +1031,7 @@ public class Manager : MonoBehaviour{
 
          if(langvige == 0 ){
 
-        if (mode_game == 1)
+        if (prinel_game_mode == 1)
         { 
 
             panel_race_text_title.text = "Beginners   level: "+ (prinel_nomber_level +1);
@@ -1052,7 +1052,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if(mode_game == 2){
+        if(prinel_game_mode == 2){
             
             panel_race_text_title.text = "Destroyer level: " + (prinel_nomber_level + 1);
 
@@ -1073,7 +1073,7 @@ public class Manager : MonoBehaviour{
             }
         }
 
-        if(mode_game == 4){
+        if(prinel_game_mode == 4){
 
             panel_race_text_title.text = "Checkpoint level: " + (prinel_nomber_level + 1);
 
@@ -1094,7 +1094,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if (mode_game == 6)
+        if (prinel_game_mode == 6)
         {
 
             panel_race_text_title.text = "Trial level: " + (prinel_nomber_level + 1);
@@ -1117,7 +1117,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if (mode_game == 5)
+        if (prinel_game_mode == 5)
         {
 
             panel_race_text_title.text = "Круги   уровень: " + (prinel_nomber_level + 1);
@@ -1140,7 +1140,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if (mode_game == 7)
+        if (prinel_game_mode == 7)
         {
 
             panel_race_text_title.text = "Спринт   уровень: " + (prinel_nomber_level + 1);
@@ -1163,7 +1163,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if (mode_game == 8)
+        if (prinel_game_mode == 8)
         {
 
             panel_race_text_title.text = "Поиск   уровень: " + (prinel_nomber_level + 1);
@@ -1186,7 +1186,7 @@ public class Manager : MonoBehaviour{
 
         }
 
-        if (mode_game == 9)
+        if (prinel_game_mode == 9)
         {
 
             panel_race_text_title.text = "Бомба   уровень: " + (prinel_nomber_level + 1);
@@ -1214,7 +1214,7 @@ public class Manager : MonoBehaviour{
       // Russian variants of the same panel texts.
       if(langvige == 1 ){
           
-             if (mode_game == 1)
+             if (prinel_game_mode == 1)
             {
                 panel_race_text_title.text = "Учебка   уровень: " + (prinel_nomber_level + 1);
 
@@ -1236,7 +1236,7 @@ public class Manager : MonoBehaviour{
 
             }
 
-            if (mode_game == 2)
+            if (prinel_game_mode == 2)
             {
 
                 panel_race_text_title.text = "Разрушитель   уровень: " + (prinel_nomber_level + 1);
@@ -1258,7 +1258,7 @@ public class Manager : MonoBehaviour{
                 }
             }
 
-            if (mode_game == 4)
+            if (prinel_game_mode == 4)
             {
 
                 panel_race_text_title.text = "Контр. точки   уровень: " + (prinel_nomber_level + 1);
@@ -1282,7 +1282,7 @@ public class Manager : MonoBehaviour{
 
             }
 
-            if (mode_game == 6)
+            if (prinel_game_mode == 6)
             {
 
                 panel_race_text_title.text = "Триал   уровень: " + (prinel_nomber_level + 1);
@@ -1305,7 +1305,7 @@ public class Manager : MonoBehaviour{
 
             }
 
-            if (mode_game == 5)
+            if (prinel_game_mode == 5)
             {
 
                 panel_race_text_title.text = "Круги   уровень: " + (prinel_nomber_level + 1);
@@ -1329,7 +1329,7 @@ public class Manager : MonoBehaviour{
             }
 
 
-            if (mode_game == 7)
+            if (prinel_game_mode == 7)
             {
 
                 panel_race_text_title.text = "Спринт   уровень: " + (prinel_nomber_level + 1);
@@ -1353,7 +1353,7 @@ public class Manager : MonoBehaviour{
             }
 
 
-            if (mode_game == 8)
+            if (prinel_game_mode == 8)
             {
 
                 panel_race_text_title.text = "Поиск   уровень: " + (prinel_nomber_level + 1);
@@ -1377,7 +1377,7 @@ public class Manager : MonoBehaviour{
             }
 
 
-            if (mode_game == 9)
+            if (prinel_game_mode == 9)
             {
 
                 panel_race_text_title.text = "Бомба   уровень: " + (prinel_nomber_level + 1);
@@ -1812,6 +1812,7 @@ public class Manager : MonoBehaviour{
 
         PlayerPrefs.SetInt("be_mode_free", 0);
         cuurrent_finish = 0;
+        cuurrent_game_over = 0;
         be_mode_free_go = 0;
 
        Unhide_Controls();

@@ -113,6 +113,9 @@ public class RCCCarChangeMy : MonoBehaviour
         //current mode for start
         now_mode_for_start = PlayerPrefs.GetInt("mode");
 
+        // The car chosen with Next_car
+        Current_car = PlayerPrefs.GetInt("Cur_car");
+
         // Current Color
 
         car_int_tex = PlayerPrefs.GetInt("car_color");
@@ -460,8 +463,7 @@ public class RCCCarChangeMy : MonoBehaviour
     public void Next_car()
     {
         Current_car += 1;
-        // Wraps after index 7, so only the first eight entries of Car are cycled. The saved key
-        // differs from the ones read in Awake, and Current_car is not reloaded there.
+        // Wraps after index 7, so only the first eight entries of Car are cycled.
         if (Current_car > 7)
         {
             Current_car = 0;

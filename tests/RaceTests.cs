@@ -56,16 +56,21 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job24_next_car_cycles_0_to_7_and_is_saved()
+    public void Job24_next_car_cycles_0_to_7_is_saved_and_comes_in_the_next_race()
     {
-        LoadRace(4);
+        Manager manager = LoadRace(4);
         RCCCarChangeMy change = Find<RCCCarChangeMy>();
-        change.Current_car = 6;
+        for (int press = 0; press < 3; press++) change.Next_car();
+        Assert.Equal(3, PlayerPrefs.GetInt("Cur_car"));
 
+        manager.Rest_confirm();
+        manager.Restart_yes();
+        Engine.Frame();
+        Assert.Equal("Car3(Clone)", Car.name);
+
+        change = Find<RCCCarChangeMy>();
+        change.Current_car = 7;
         change.Next_car();
-        Assert.Equal(7, PlayerPrefs.GetInt("Cur_car"));
-        change.Next_car();
-        Assert.Equal(0, change.Current_car);
         Assert.Equal(0, PlayerPrefs.GetInt("Cur_car"));
     }
 
@@ -268,7 +273,8 @@ public class RaceTests : SceneTest
         manager.unhide_Panel_race();
         manager.Prinel_info_race();
         Assert.True(manager.panel_race.activeSelf);
-        Assert.Equal("Beginners   level: 3", manager.panel_race_text_title.text);
+        Assert.Equal("Checkpoint level: 3", manager.panel_race_text_title.text);
+        Assert.EndsWith("Time: 1 : 30", manager.panel_race_text_info.text);
         Assert.Equal("Status: passed", manager.panel_race_status_race.text);
         manager.hide_Panel_race();
         Assert.False(manager.panel_race.activeSelf);

@@ -28,6 +28,7 @@ public class RuleTests : SceneTest
     [InlineData(5f, 7f, "05 : 07")]
     [InlineData(5f, 30f, "05 : 30")]
     [InlineData(12f, 45f, "12 : 45")]
+    [InlineData(12f, 5f, "12 : 05")]
     public void Intro_shows_the_level_time_as_minutes_and_seconds(float minuts, float secunds, string time)
     {
         Manager manager = LoadRace(4, minuts: minuts, secunds: secunds);
@@ -220,6 +221,22 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
+    public void Clock_stops_when_a_race_started_in_free_ride_is_left()
+    {
+        Manager manager = LoadRace(6, minuts: 0f, secunds: 5f);
+        PlayerPrefs.SetInt("be_mode_free", 1);
+        Go();
+        Input.keysHeld.Add(KeyCode.Escape);
+        Engine.Frame();
+        manager.Exit_confirm();
+        manager.Exit_yes();
+
+        Engine.Frame(360);
+        Assert.Equal(0, manager.cuurrent_game_over);
+        Assert.Equal(1f, Time.timeScale);
+    }
+
+    [Fact]
     public void Clock_starts_anew_from_the_saved_time_for_each_mode()
     {
         Manager manager = LoadRace(4);
@@ -236,15 +253,30 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
-    public void Race_offer_info_shows_the_race_time_saved_as_floats()
+    public void Race_offer_status_1_shows_failed()
     {
         Manager manager = LoadRace(4);
         PlayerPrefs.SetInt("st_level", 1);
 
         manager.Prinel_info_race();
 
-        Assert.EndsWith("Time: 1 : 30", manager.panel_race_text_info.text);
         Assert.Equal("Status: failed", manager.panel_race_status_race.text);
+    }
+
+    [Fact]
+    public void No_in_free_ride_after_a_failed_race_brings_back_the_pause_screen()
+    {
+        Manager manager = LoadRace(4);
+        PlayerPrefs.SetInt("be_mode_free", 1);
+        Go();
+        manager.GameOver();
+        manager.Exit_over_confirm();
+        manager.Exit_yes();
+
+        manager.Exit_confirm();
+        manager.Exitt_no();
+        Assert.True(manager.Panels_[1].activeSelf);
+        Assert.Equal(0f, Time.timeScale);
     }
 
     [Fact]

@@ -811,8 +811,8 @@ public class Manager : MonoBehaviour{
     // Update is called once per frame
     void Update (){
 
-        // Escape only opens the pause screen while no pause is active. Pause sets the flag again,
-        // so repeated presses do nothing until Resume clears it.
+        // Escape only opens the pause screen while no pause, failure or finish screen is up. Pause,
+        // GameOver and Finish_game set the flag, so presses do nothing until Resume or Start clears it.
         if (if_pause_ok == 0)
         {
 
@@ -1120,21 +1120,21 @@ public class Manager : MonoBehaviour{
         if (prinel_game_mode == 5)
         {
 
-            panel_race_text_title.text = "Круги   уровень: " + (prinel_nomber_level + 1);
+            panel_race_text_title.text = "Laps level: " + (prinel_nomber_level + 1);
 
-            panel_race_text_info.text = "Проедте 2 круга за указное время.       \t\t\t\t   Время: " + prinel_minuts + " : " + prinel_secunds;
+            panel_race_text_info.text = "Drive 2 laps in the given time.       \t\t\t\t   Time: " + prinel_minuts + " : " + prinel_secunds;
 
             if (prinel_status_level == 1)
             {
 
-                panel_race_status_race.text = "Статус: не пройден";
+                panel_race_status_race.text = "Status: failed";
 
             }
 
             if (prinel_status_level == 2)
             {
 
-                panel_race_status_race.text = "Статус: пройден";
+                panel_race_status_race.text = "Status: passed";
 
             }
 
@@ -1143,21 +1143,21 @@ public class Manager : MonoBehaviour{
         if (prinel_game_mode == 7)
         {
 
-            panel_race_text_title.text = "Спринт   уровень: " + (prinel_nomber_level + 1);
+            panel_race_text_title.text = "Sprint level: " + (prinel_nomber_level + 1);
 
-            panel_race_text_info.text = "Завершите гонку добравшись до финиша.       \t\t\t\t   Время: " + prinel_minuts + " : " + prinel_secunds;
+            panel_race_text_info.text = "Complete the race by reaching the finish.       \t\t\t\t   Time: " + prinel_minuts + " : " + prinel_secunds;
 
             if (prinel_status_level == 1)
             {
 
-                panel_race_status_race.text = "Статус: не пройден";
+                panel_race_status_race.text = "Status: failed";
 
             }
 
             if (prinel_status_level == 2)
             {
 
-                panel_race_status_race.text = "Статус: пройден";
+                panel_race_status_race.text = "Status: passed";
 
             }
 
@@ -1166,21 +1166,21 @@ public class Manager : MonoBehaviour{
         if (prinel_game_mode == 8)
         {
 
-            panel_race_text_title.text = "Поиск   уровень: " + (prinel_nomber_level + 1);
+            panel_race_text_title.text = "Search level: " + (prinel_nomber_level + 1);
 
-            panel_race_text_info.text = "Найдите все ключевые точки на карте.      \t\t\t\t   Время: " + prinel_minuts + " : " + prinel_secunds;
+            panel_race_text_info.text = "Find all the key points on the map.      \t\t\t\t   Time: " + prinel_minuts + " : " + prinel_secunds;
 
             if (prinel_status_level == 1)
             {
 
-                panel_race_status_race.text = "Статус: не пройден";
+                panel_race_status_race.text = "Status: failed";
 
             }
 
             if (prinel_status_level == 2)
             {
 
-                panel_race_status_race.text = "Статус: пройден";
+                panel_race_status_race.text = "Status: passed";
 
             }
 
@@ -1189,21 +1189,21 @@ public class Manager : MonoBehaviour{
         if (prinel_game_mode == 9)
         {
 
-            panel_race_text_title.text = "Бомба   уровень: " + (prinel_nomber_level + 1);
+            panel_race_text_title.text = "Bomb level: " + (prinel_nomber_level + 1);
 
-            panel_race_text_info.text = "соберайте время чтобы не взорваться, завершите гонку добравшись до финиша.        \t\t\t\t   Время: " + prinel_minuts + " : " + prinel_secunds;
+            panel_race_text_info.text = "Collect time so as not to blow up, complete the race by reaching the finish.        \t\t\t\t   Time: " + prinel_minuts + " : " + prinel_secunds;
 
             if (prinel_status_level == 1)
             {
 
-                panel_race_status_race.text = "Статус: не пройден";
+                panel_race_status_race.text = "Status: failed";
 
             }
 
             if (prinel_status_level == 2)
             {
 
-                panel_race_status_race.text = "Статус: пройден";
+                panel_race_status_race.text = "Status: passed";
 
             }
 
@@ -1877,6 +1877,7 @@ public class Manager : MonoBehaviour{
 		gears.SetActive(false);
 		
 		cuurrent_game_over = 1;
+        if_pause_ok = 1;
         Debug.Log("Call_Game_over:  ");
         
 
@@ -2097,7 +2098,7 @@ public class Manager : MonoBehaviour{
 		
 		
 		cuurrent_finish = 1;
-		
+		if_pause_ok = 1;
 		
 		
 		timer_scripty.enabled = false;

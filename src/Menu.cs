@@ -119,21 +119,24 @@ public class Menu : MonoBehaviour
         Debug.Log("int_stage_4_^" + int_stage[3]);
         //получаем данные по текстурам-элементам
         color_fx_int = PlayerPrefs.GetInt("fx_color");
-        // Only 0 and 1 are handled. Any other saved value leaves both filter buttons as the scene
-        // set them.
+        // Only 0 and 1 are handled. Any other saved value leaves both filter buttons and the
+        // camera effect as the scene set them.
         if (color_fx_int==0)
         {          
             butt_fx[0].SetActive(true);
             butt_fx[1].SetActive(false);
+            fx_camera_fx.enabled = true;
         }
         if (color_fx_int==1)
         {
             butt_fx[0].SetActive(false);
             butt_fx[1].SetActive(true);
+            fx_camera_fx.enabled = false;
         }
         //сброс таймскейла
         Time.timeScale = 1;
         //применяем текущее разрешение
+        cur_res = PlayerPrefs.GetInt("resolution");
         Set_resdolution();
         //громкость звука
         voliume_music.value = PlayerPrefs.GetFloat("vol_music");
@@ -413,6 +416,7 @@ public class Menu : MonoBehaviour
     /// </summary>
     public void Select_car()
     {
+        Player_car = Current_car;
         PlayerPrefs.SetInt("Car", Current_car);
     }
     /// <summary>
@@ -794,19 +798,19 @@ public class Menu : MonoBehaviour
     {
         if (cur_res==0)
         {
-            Screen.SetResolution(Screen.width * 100 / 100, Screen.height * 100 / 100, true);
+            Screen.SetResolution(Screen.currentResolution.width * 100 / 100, Screen.currentResolution.height * 100 / 100, true);
         }
         if (cur_res == 1)
         {
-            Screen.SetResolution(Screen.width * 90 / 100, Screen.height * 90 / 100,true);
+            Screen.SetResolution(Screen.currentResolution.width * 90 / 100, Screen.currentResolution.height * 90 / 100,true);
         }
         if (cur_res == 2)
         {
-            Screen.SetResolution(Screen.width * 80 / 100, Screen.height * 80 / 100, true);
+            Screen.SetResolution(Screen.currentResolution.width * 80 / 100, Screen.currentResolution.height * 80 / 100, true);
         }
         if (cur_res == 3)
         {
-            Screen.SetResolution(Screen.width * 70 / 100, Screen.height * 70 / 100, true);
+            Screen.SetResolution(Screen.currentResolution.width * 70 / 100, Screen.currentResolution.height * 70 / 100, true);
         }
     }
     /// <summary>

@@ -91,57 +91,12 @@ public class Ring_race : MonoBehaviour
 
     public void hide_all_point()
     {
-       // Assumes at least 16 targets; with fewer this throws, and targets past 15 are not hidden.
-       targget[0].GetComponent<Renderer>().enabled = false;
-       targget[0].GetComponent<BoxCollider>().enabled = false;
-
-       targget[1].GetComponent<Renderer>().enabled = false;
-       targget[1].GetComponent<BoxCollider>().enabled = false;
-
-       targget[2].GetComponent<Renderer>().enabled = false;
-       targget[2].GetComponent<BoxCollider>().enabled = false;
-
-       targget[2].GetComponent<Renderer>().enabled = false;
-       targget[2].GetComponent<BoxCollider>().enabled = false;
-
-       targget[3].GetComponent<Renderer>().enabled = false;
-       targget[3].GetComponent<BoxCollider>().enabled = false;
-
-       targget[4].GetComponent<Renderer>().enabled = false;
-       targget[4].GetComponent<BoxCollider>().enabled = false;
-
-       targget[5].GetComponent<Renderer>().enabled = false;
-       targget[5].GetComponent<BoxCollider>().enabled = false;
-
-       targget[6].GetComponent<Renderer>().enabled = false;
-       targget[6].GetComponent<BoxCollider>().enabled = false;
-
-       targget[7].GetComponent<Renderer>().enabled = false;
-       targget[7].GetComponent<BoxCollider>().enabled = false;
-
-       targget[8].GetComponent<Renderer>().enabled = false;
-       targget[8].GetComponent<BoxCollider>().enabled = false;
-
-       targget[9].GetComponent<Renderer>().enabled = false;
-       targget[9].GetComponent<BoxCollider>().enabled = false;
-
-       targget[10].GetComponent<Renderer>().enabled = false;
-       targget[10].GetComponent<BoxCollider>().enabled = false;
-
-       targget[11].GetComponent<Renderer>().enabled = false;
-       targget[11].GetComponent<BoxCollider>().enabled = false;
-
-       targget[12].GetComponent<Renderer>().enabled = false;
-       targget[12].GetComponent<BoxCollider>().enabled = false;
-
-       targget[13].GetComponent<Renderer>().enabled = false;
-       targget[13].GetComponent<BoxCollider>().enabled = false;
-
-       targget[14].GetComponent<Renderer>().enabled = false;
-       targget[14].GetComponent<BoxCollider>().enabled = false;
-
-       targget[15].GetComponent<BoxCollider>().enabled = false;
-        targget[15].GetComponent<Renderer>().enabled = false;
+       // Hides every ring of the level, however many it holds.
+       for (int i = 0; i < targget.Length; i++)
+       {
+           targget[i].GetComponent<Renderer>().enabled = false;
+           targget[i].GetComponent<BoxCollider>().enabled = false;
+       }
 
         finish_mesh.SetActive(false);
     }

@@ -21,6 +21,7 @@ public class MenuTests : SceneTest
 
         Assert.False(menu.butt_fx[0].activeSelf);
         Assert.True(menu.butt_fx[1].activeSelf);
+        Assert.False(menu.fx_camera_fx.enabled);
         Assert.Equal(0.6f, menu.source.volume);
         Assert.Equal(0.8f, menu.click_source.volume);
         Assert.Equal(0.4f, menu.engine_source.volume);
@@ -185,16 +186,20 @@ public class MenuTests : SceneTest
     public void Job10_resolution_scale_cycles_and_is_saved()
     {
         Menu menu = LoadMenu();
-        int width = Screen.width;
+        int width = Screen.currentResolution.width;
 
         menu.chenge_res();
         Assert.Equal(1, PlayerPrefs.GetInt("resolution"));
         Assert.Equal(width * 90 / 100, Screen.width);
         menu.chenge_res();
+        Assert.Equal(width * 80 / 100, Screen.width);
+        menu = LoadMenu();
+        Assert.Equal(width * 80 / 100, Screen.width);
         menu.chenge_res();
         Assert.Equal(3, PlayerPrefs.GetInt("resolution"));
         menu.chenge_res();
         Assert.Equal(0, PlayerPrefs.GetInt("resolution"));
+        Assert.Equal(width, Screen.width);
     }
 
     [Fact]
@@ -248,6 +253,8 @@ public class MenuTests : SceneTest
 
         menu.Select_car();
         Assert.Equal(5, PlayerPrefs.GetInt("Car"));
+        menu.Garage();
+        Assert.Equal(5, menu.Current_car);
         menu = LoadMenu();
         menu.Garage();
 

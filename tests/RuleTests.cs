@@ -188,6 +188,18 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
+    public void Ring_race_hides_every_ring_of_a_level_with_fewer_than_sixteen()
+    {
+        LoadRace(6);
+        Ring_race race = Find<Ring_race>();
+        race.targget = race.targget.Take(5).ToArray();
+
+        race.hide_all_point();
+
+        Assert.DoesNotContain(race.targget, ring => ring.GetComponent<Renderer>().enabled || ring.GetComponent<BoxCollider>().enabled);
+    }
+
+    [Fact]
     public void Clock_calls_game_over_only_once()
     {
         Manager manager = LoadRace(4, minuts: 0f, secunds: 1f);
@@ -253,14 +265,19 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
-    public void Race_offer_status_1_shows_failed()
+    public void Race_offer_status_1_shows_failed_and_every_mode_shows_its_texts_in_english()
     {
         Manager manager = LoadRace(4);
         PlayerPrefs.SetInt("st_level", 1);
 
-        manager.Prinel_info_race();
-
-        Assert.Equal("Status: failed", manager.panel_race_status_race.text);
+        foreach (int mode in new[] { 4, 5, 7, 8, 9 })
+        {
+            PlayerPrefs.SetInt("mode", mode);
+            manager.Prinel_info_race();
+            Assert.Equal("Status: failed", manager.panel_race_status_race.text);
+            Assert.EndsWith(" level: 4", manager.panel_race_text_title.text);
+            Assert.EndsWith("Time: 1 : 30", manager.panel_race_text_info.text);
+        }
     }
 
     [Fact]
@@ -280,12 +297,13 @@ public class RuleTests : SceneTest
     }
 
     [Fact]
-    public void No_after_game_over_or_finish_does_not_bring_back_the_pause_screen()
+    public void Neither_no_nor_escape_after_game_over_or_finish_brings_back_the_pause_screen()
     {
+        Action escape = () => { Input.keysHeld.Add(KeyCode.Escape); Engine.Frame(); };
         Manager manager = LoadRace(4);
         Go();
         manager.GameOver();
-        foreach (Action no in new Action[] { manager.Restart_no, manager.Exitt_no })
+        foreach (Action no in new Action[] { manager.Restart_no, manager.Exitt_no, escape })
         {
             manager.Rest_over_confirm();
             no();
@@ -295,7 +313,7 @@ public class RuleTests : SceneTest
         manager = LoadRace(4);
         Go();
         Engine.Drive(Car, GameObject.FindGameObjectWithTag("Finish"));
-        foreach (Action no in new Action[] { manager.Restart_no, manager.Exitt_no })
+        foreach (Action no in new Action[] { manager.Restart_no, manager.Exitt_no, escape })
         {
             no();
             Assert.False(manager.Panels_[1].activeSelf);

@@ -811,8 +811,9 @@ public class Manager : MonoBehaviour{
     // Update is called once per frame
     void Update (){
 
-        // Escape only opens the pause screen while no pause, failure or finish screen is up. Pause,
-        // GameOver and Finish_game set the flag, so presses do nothing until Resume or Start clears it.
+        // Escape only opens the pause screen while no pause, failure or finish screen is up.
+        // Pause, GameOver and Finish_game set the flag, so presses do nothing until Resume or
+        // Start clears it.
         if (if_pause_ok == 0)
         {
 

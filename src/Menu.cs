@@ -334,8 +334,8 @@ public class Menu : MonoBehaviour
         // reloaded, and tuning and colour are reset to stock.
         PlayerPrefs.DeleteAll();
         Application.LoadLevel(Application.loadedLevelName);
-        tun_script.GetComponent<Tuning>().Stok_all();
-        color_script.GetComponent<colorSerCar>().Set_stok_all();
+        tun_script.Stok_all();
+        color_script.Set_stok_all();
     }
     public void delete_save_no()
     {

@@ -492,7 +492,7 @@ public class RCCCarChangeMy : MonoBehaviour
             timer_scripty.enabled = true;
             // Each timed mode starts its own timer routine right after enabling Timer; modes 7 to
             // 9 show the clock without enabling it.
-            timer_scripty.GetComponent<Timer>().Crash_cur();
+            timer_scripty.Crash_cur();
         }
         if (now_mode_for_start == 3)
         {
@@ -505,21 +505,21 @@ public class RCCCarChangeMy : MonoBehaviour
             clock.SetActive(true);
             Point_info.SetActive(true);
             timer_scripty.enabled = true;
-            timer_scripty.GetComponent<Timer>().Check_cur();
+            timer_scripty.Check_cur();
         }
         if (now_mode_for_start == 5)
         {
             clock.SetActive(true);
             Point_info.SetActive(true);
             timer_scripty.enabled = true;
-            timer_scripty.GetComponent<Timer>().Trial_cur();
+            timer_scripty.Trial_cur();
         }
         if (now_mode_for_start == 6)
         {
             clock.SetActive(true);
             Point_info.SetActive(false);
             timer_scripty.enabled = true;
-            timer_scripty.GetComponent<Timer>().Ring_cur();
+            timer_scripty.Ring_cur();
         }
         if (now_mode_for_start == 7)
         {

@@ -3,11 +3,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the menu scene, 1 to 21 in shared/JOBS.md, one test each.</summary>
+/// <summary>What the menu scene offers, one test each.</summary>
 public class MenuTests : SceneTest
 {
     [Fact]
-    public void Job01_menu_startup_restores_the_saved_settings_and_plays_music()
+    public void Menu_startup_restores_the_saved_settings_and_plays_music()
     {
         PlayerPrefs.SetInt("fx_color", 1);
         PlayerPrefs.SetFloat("vol_music", 0.6f);
@@ -33,7 +33,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job02_menu_screens_show_exactly_the_asked_canvas()
+    public void Menu_screens_show_exactly_the_asked_canvas()
     {
         PlayerPrefs.SetInt("contr", 1);
         Menu menu = LoadMenu();
@@ -73,7 +73,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job03_mode_tabs_show_only_that_modes_level_list()
+    public void Mode_tabs_show_only_that_modes_level_list()
     {
         Menu menu = LoadMenu();
         GameObject[] lists = { menu.Level_parking, menu.Level_checkpoint, menu.Level_ring, menu.Level_sprint, menu.Level_navigation, menu.Level_trial, menu.Level_detonation, menu.Level_crash };
@@ -87,7 +87,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job04_options_panels_show_only_that_panel_with_its_button_marked()
+    public void Options_panels_show_only_that_panel_with_its_button_marked()
     {
         Menu menu = LoadMenu();
         GameObject[] panels = { menu.panel_sound, menu.panel_game, menu.panel_controls, menu.panel_graphics };
@@ -103,7 +103,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job05_control_scheme_is_saved_and_its_button_marked()
+    public void Control_scheme_is_saved_and_its_button_marked()
     {
         Menu menu = LoadMenu();
         Action[] schemes = { menu.Arrow_cur, menu.Stir_cur, menu.Axis_cur };
@@ -118,7 +118,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job06_music_and_sound_switches_mute_and_save_off()
+    public void Music_and_sound_switches_mute_and_save_off()
     {
         Menu menu = LoadMenu();
 
@@ -134,7 +134,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job07_volume_sliders_drive_the_sources_and_are_saved()
+    public void Volume_sliders_drive_the_sources_and_are_saved()
     {
         Menu menu = LoadMenu();
         menu.voliume_music.value = 0.5f;
@@ -152,7 +152,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job08_colour_filter_chosen_in_the_menu_reaches_the_race()
+    public void Colour_filter_chosen_in_the_menu_reaches_the_race()
     {
         Menu menu = LoadMenu();
 
@@ -166,7 +166,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job09_texture_filtering_is_set_and_saved()
+    public void Texture_filtering_is_set_and_saved()
     {
         Menu menu = LoadMenu();
         Action[] choices = { menu.set_en_tex, menu.set_dis_tex, menu.set_force_tex };
@@ -183,7 +183,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job10_resolution_scale_cycles_and_is_saved()
+    public void Resolution_scale_cycles_and_is_saved()
     {
         Menu menu = LoadMenu();
         int width = Screen.currentResolution.width;
@@ -203,7 +203,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job11_interface_sounds_play_the_clip_of_that_click()
+    public void Interface_sounds_play_the_clip_of_that_click()
     {
         Menu menu = LoadMenu();
 
@@ -219,7 +219,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job12_delete_save_asks_first_then_clears_everything_and_reloads()
+    public void Delete_save_asks_first_then_clears_everything_and_reloads()
     {
         PlayerPrefs.SetInt("level_5", 2);
         PlayerPrefs.SetInt("tuning", 3);
@@ -246,7 +246,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job13_chosen_car_is_saved_and_the_garage_opens_on_it()
+    public void Chosen_car_is_saved_and_the_garage_opens_on_it()
     {
         Menu menu = LoadMenu();
         menu.Current_car = 5;
@@ -263,7 +263,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job14_language_sets_every_label_and_is_saved()
+    public void Language_sets_every_label_and_is_saved()
     {
         PlayerPrefs.SetInt("lang", 1);
         LoadMenu();
@@ -281,7 +281,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job15_level_grid_shows_open_and_completed_levels()
+    public void Level_grid_shows_open_and_completed_levels()
     {
         PlayerPrefs.SetInt("level_5", 1);
         PlayerPrefs.SetInt("level_6", 2);
@@ -301,7 +301,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job16_paint_shop_shows_unlocked_finishes_and_saves_the_choice_on_the_car()
+    public void Paint_shop_shows_unlocked_finishes_and_saves_the_choice_on_the_car()
     {
         PlayerPrefs.SetInt("car_5", 1);
         PlayerPrefs.SetInt("car_color", 7);
@@ -334,7 +334,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job17_tuning_unlocks_and_saves_rims_and_body_kit()
+    public void Tuning_unlocks_and_saves_rims_and_body_kit()
     {
         PlayerPrefs.SetInt("car_103", 1);
         PlayerPrefs.SetInt("car_205", 1);
@@ -379,7 +379,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job18_loading_panel_is_hidden_then_shown()
+    public void Loading_panel_is_hidden_then_shown()
     {
         LoadMenu();
         Load_fast load = Find<Load_fast>();
@@ -391,7 +391,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job19_button_outline_follows_the_flag()
+    public void Button_outline_follows_the_flag()
     {
         LoadMenu();
         bottom_chenge button = Find<bottom_chenge>();
@@ -404,7 +404,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job20_click_sound_plays_a_click_clip()
+    public void Click_sound_plays_a_click_clip()
     {
         LoadMenu();
         click_sound click = Find<click_sound>();
@@ -416,7 +416,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void Job21_terrain_hiding_switches_trees_heightmap_and_terrain_off()
+    public void Terrain_hiding_switches_trees_heightmap_and_terrain_off()
     {
         LoadRace(1);
         hide_test terrain = Find<hide_test>();

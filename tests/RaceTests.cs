@@ -4,11 +4,11 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The jobs of the race scene, 22 to 40 in shared/JOBS.md, one test each.</summary>
+/// <summary>What the race scene offers, one test each.</summary>
 public class RaceTests : SceneTest
 {
     [Fact]
-    public void Job22_race_startup_paints_the_car_and_spawns_level_and_car_locked()
+    public void Race_startup_paints_the_car_and_spawns_level_and_car_locked()
     {
         PlayerPrefs.SetInt("car_color", 9);
         LoadRace(2);
@@ -25,7 +25,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job23_countdown_shows_3_2_1_0_then_hands_over_control_clock_gear_and_camera()
+    public void Countdown_shows_3_2_1_0_then_hands_over_control_clock_gear_and_camera()
     {
         Manager manager = LoadRace(4);
         RCCCarChangeMy change = Find<RCCCarChangeMy>();
@@ -56,7 +56,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job24_next_car_cycles_0_to_7_is_saved_and_comes_in_the_next_race()
+    public void Next_car_cycles_0_to_7_is_saved_and_comes_in_the_next_race()
     {
         Manager manager = LoadRace(4);
         RCCCarChangeMy change = Find<RCCCarChangeMy>();
@@ -75,7 +75,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job25_race_manager_startup_applies_the_saved_settings_and_the_modes_texts()
+    public void Race_manager_startup_applies_the_saved_settings_and_the_modes_texts()
     {
         PlayerPrefs.SetInt("Qua_level", 3);
         PlayerPrefs.SetInt("cur_ads", 5);
@@ -99,7 +99,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job26_escape_pauses_and_resume_undoes_it()
+    public void Escape_pauses_and_resume_undoes_it()
     {
         Manager manager = LoadRace(4);
         Go();
@@ -118,7 +118,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job27_restart_asks_then_reloads_the_level_or_goes_back_to_free_ride()
+    public void Restart_asks_then_reloads_the_level_or_goes_back_to_free_ride()
     {
         Manager manager = LoadRace(4);
         Go();
@@ -141,7 +141,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job28_exit_asks_then_goes_back_to_free_ride_or_to_the_menu()
+    public void Exit_asks_then_goes_back_to_free_ride_or_to_the_menu()
     {
         Manager manager = LoadRace(4);
         Go();
@@ -165,7 +165,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job29_game_over_stops_the_race_and_shows_the_failure_panels()
+    public void Game_over_stops_the_race_and_shows_the_failure_panels()
     {
         Manager manager = LoadRace(4);
         Go();
@@ -187,7 +187,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job30_race_clock_counts_the_level_time_down_then_game_over()
+    public void Race_clock_counts_the_level_time_down_then_game_over()
     {
         Manager manager = LoadRace(4, minuts: 0f, secunds: 2f);
         Go();
@@ -202,7 +202,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job31_finish_saves_progress_shows_the_panel_and_OK_leaves()
+    public void Finish_saves_progress_shows_the_panel_and_OK_leaves()
     {
         Manager manager = LoadRace(4);
         Go();
@@ -231,7 +231,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job32_race_counters_go_up_by_one_with_two_digits()
+    public void Race_counters_go_up_by_one_with_two_digits()
     {
         Manager manager = LoadRace(4);
 
@@ -245,7 +245,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job33_car_sound_switch_toggles_and_is_saved()
+    public void Car_sound_switch_toggles_and_is_saved()
     {
         Manager manager = LoadRace(4);
         RCCCarControllerV2 controller = Car.GetComponent<RCCCarControllerV2>();
@@ -259,7 +259,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job34_race_offer_in_free_ride_shows_the_race_and_starts_it_with_its_time()
+    public void Race_offer_in_free_ride_shows_the_race_and_starts_it_with_its_time()
     {
         Manager manager = LoadRace(1);
         // What the race offer saves for its race before it shows the panel.
@@ -292,7 +292,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job35_ads_are_counted_and_shown()
+    public void Ads_are_counted_and_shown()
     {
         Manager manager = LoadRace(4);
 
@@ -304,7 +304,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job36_reward_is_shown_and_closed_and_the_bonus_message_shown()
+    public void Reward_is_shown_and_closed_and_the_bonus_message_shown()
     {
         Manager manager = LoadRace(4, level: 6);
 
@@ -319,7 +319,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job37_lights_low_gear_cone_image_and_menu()
+    public void Lights_low_gear_cone_image_and_menu()
     {
         Manager manager = LoadRace(4);
         RCCCarControllerV2 controller = Car.GetComponent<RCCCarControllerV2>();
@@ -339,7 +339,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job38_ring_race_shows_rings_one_after_another_counts_the_lap_and_shows_the_finish()
+    public void Ring_race_shows_rings_one_after_another_counts_the_lap_and_shows_the_finish()
     {
         Manager manager = LoadRace(6);
         Ring_race race = Find<Ring_race>();
@@ -366,7 +366,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job39_bonus_pickup_is_taken_stays_gone_and_unlocks_its_tuning_slot()
+    public void Bonus_pickup_is_taken_stays_gone_and_unlocks_its_tuning_slot()
     {
         LoadRace(1);
         bonus pickup = Find<bonus>();
@@ -383,7 +383,7 @@ public class RaceTests : SceneTest
     }
 
     [Fact]
-    public void Job40_cone_is_painted_white_and_its_animator_runs_after_a_crash()
+    public void Cone_is_painted_white_and_its_animator_runs_after_a_crash()
     {
         LoadRace(0);
         Restart cone = Find<Restart>();

@@ -3,7 +3,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules the jobs rest on, related cases grouped; and the mends no job test reaches.</summary>
+/// <summary>
+/// The rules that the menu and race scenes rest on, related cases grouped, and the mended faults
+/// that MenuTests and RaceTests do not reach.
+/// </summary>
 public class RuleTests : SceneTest
 {
     [Fact]
